@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FlowsX
+{
+    public partial class App : Application
+    {
+    }
+}
