@@ -3,8 +3,8 @@ using System.Windows;
 namespace FlowsX
 {
     /// <summary>
-    /// Hosts the settings page under the Executor_Name label, which the page recolors and whose
-    /// Topmost it sets.
+    /// Hosts the settings page under the Executor_Name label. The page recolors that label and sets
+    /// this window's Topmost.
     /// </summary>
     public partial class MainWindow : Window
     {
