@@ -2,7 +2,7 @@
  * Runs the settings page: a click on the Select button slides a height-clipped panel open or shut
  * to show the language buttons, and each language button rewrites the page's label text. A typed
  * color is turned into a brush and applied to the language labels and to a label on the hosting
- * main window, and a checkbox sets that window's Topmost. The only shared state is currentPLS,
+ * main window, and a checkbox sets that window's Topmost. The only shared state is languagePanelState,
  * which records whether the language panel is open and changes only when a slide animation
  * finishes.
  */
@@ -23,7 +23,7 @@ namespace FlowsX.Pages
         /// second click during the 500 ms slide still sees the old value and restarts the same
         /// slide from its From height.
         /// </summary>
-        string currentPLS = "hide";
+        string languagePanelState = "hide";
 
         public Settings()
         {
@@ -36,7 +36,7 @@ namespace FlowsX.Pages
         /// </summary>
         private async void Button_Click(object sender, RoutedEventArgs e)
         {
-            if (currentPLS == "hide")
+            if (languagePanelState == "hide")
             {
             var animop = new DoubleAnimation
             {
@@ -47,14 +47,14 @@ namespace FlowsX.Pages
 
             animop.Completed += (s, ev) =>
             {
-                currentPLS = "show";
+                languagePanelState = "show";
 
             };
 
                 LanguagesPanel.BeginAnimation(HeightProperty, animop);
                 await Task.Delay(500);
             }
-            else if (currentPLS == "show")
+            else if (languagePanelState == "show")
             {
 
             var animop = new DoubleAnimation
@@ -66,7 +66,7 @@ namespace FlowsX.Pages
 
             animop.Completed += (s, ev) =>
             {
-                currentPLS = "hide";
+                languagePanelState = "hide";
             };
 
                 LanguagesPanel.BeginAnimation(HeightProperty, animop);
