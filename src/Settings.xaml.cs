@@ -38,38 +38,38 @@ namespace FlowsX.Pages
         {
             if (languagePanelState == "hide")
             {
-            var animop = new DoubleAnimation
+            var animation = new DoubleAnimation
             {
                 To = 120,
                 From = 30,
                 Duration = TimeSpan.FromMilliseconds(500)
             };
 
-            animop.Completed += (s, ev) =>
+            animation.Completed += (s, ev) =>
             {
                 languagePanelState = "show";
 
             };
 
-                LanguagesPanel.BeginAnimation(HeightProperty, animop);
+                LanguagesPanel.BeginAnimation(HeightProperty, animation);
                 await Task.Delay(500);
             }
             else if (languagePanelState == "show")
             {
 
-            var animop = new DoubleAnimation
+            var animation = new DoubleAnimation
             {
                 To = 30,
                 From = 120,
                 Duration = TimeSpan.FromMilliseconds(500)
             };
 
-            animop.Completed += (s, ev) =>
+            animation.Completed += (s, ev) =>
             {
                 languagePanelState = "hide";
             };
 
-                LanguagesPanel.BeginAnimation(HeightProperty, animop);
+                LanguagesPanel.BeginAnimation(HeightProperty, animation);
                 await Task.Delay(500);
             }
         }
